@@ -17,6 +17,9 @@ namespace Ixlavio.Calculation.Tests
             var erwartet = new IsokorbDaten("Schöck Isokorb KST 16 ZST", "Schöck Isokorb KST ZST 16", "KST 16 ZST", "KST ZST 16",
                 "ZST 16", "ZV 16", "KST-Z", "ZST", 116.8, 116.8, 0, 0, 0, 0, 116.8, 650, 230, 89.4, 116.8, 16, 80, 180, 80, "Z", 40);
             Assert.True(erwartet.Equals(produkte[0]));
+            // KST 22 ZST hat keine alte Bestellbezeichnung: die leere Zelle fehlt in der Zeile
+            Assert.Null(produkte[2].BestellbezeichnungAlt);
+            Assert.Equal("ZST 22", produkte[2].Tragstufe);
         }
 
         [Fact]

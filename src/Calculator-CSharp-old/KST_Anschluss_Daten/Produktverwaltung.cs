@@ -38,12 +38,14 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
                     // einrichten des Traversierens anhand der Anzahl Spaltentitel
                     foreach (KeyValuePair<string, int> dictOfIntId in xmlTools.HeaderIds)
                     {
+                        // Leere Zellen fehlen in der Zeile, daher wird die Zelle über die Spalte ihres Zellbezugs gesucht
+                        Cell zelle = row.Elements<Cell>().FirstOrDefault(c => GetSpaltenIndex(c.CellReference) == dictOfIntId.Value);
                         // Hier wird ermittelt ob der Tabelleneintrag aus einer geteilten Zeichenkette stammt (numerierte Elemente in
                         // `sharedString.xml Tabelle) oder ein String ist. Diese Unterscheidung war notwendig um den Tabelleneintrag abrufen zu können.
-                        if (row.Elements<Cell>().ElementAt(dictOfIntId.Value).DataType != null && row.Elements<Cell>().ElementAt(dictOfIntId.Value).DataType == CellValues.SharedString)
+                        if (zelle?.DataType != null && zelle.DataType == CellValues.SharedString)
                         {
                             // wird hier trotz dessen `TryParse` verwendet wird um die eindeutigkeit der ID für den Aufruf des Wertes zu setzen
-                            int.TryParse(row.Elements<OpenXmlElement>().ElementAt(dictOfIntId.Value).InnerText, out var cellValue);
+                            int.TryParse(zelle.InnerText, out var cellValue);
                             // hier die eigentliche Tabelleneintrag bestimmt wird
                             string tabelleneintrag = xmlTools
                                 .StringTabelle
@@ -51,9 +53,9 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
                                 .ElementAt(cellValue).InnerText;
                             ikDaten = FügeEigenschaftAusExcelHinzu(dictOfIntId.Key, tabelleneintrag, landesCode, ikDaten);
                         }
-                        else if (row.Elements<Cell>().ElementAt(dictOfIntId.Value).CellValue != null)
+                        else if (zelle?.CellValue != null)
                         {
-                            string tabelleneintrag = row.Elements<OpenXmlElement>().ElementAt(dictOfIntId.Value).GetFirstChild<CellValue>()?.InnerText;
+                            string tabelleneintrag = zelle.GetFirstChild<CellValue>()?.InnerText;
                             ikDaten = FügeEigenschaftAusExcelHinzu(dictOfIntId.Key, tabelleneintrag, landesCode, ikDaten);
                         }
                     }
@@ -205,7 +207,6 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
         ///     </summary>
         private static List<string> GetSpaltenTitel(int kopfzeilenIndex, XmlTools xmlTools)
         {
-            int idSpalte = 0;
             List<string> spaltentitel = new List<string>();
             foreach (OpenXmlElement openXmlElement in xmlTools.BlattData.Elements<Row>().ElementAt(kopfzeilenIndex))
             {
@@ -215,10 +216,10 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
                     .Elements<SharedStringItem>()
                     .ElementAt(cellValue).InnerText);
 
+                // Spalte aus dem Zellbezug, da leere Zellen in der Zeile fehlen
                 xmlTools.HeaderIds[
                     xmlTools.StringTabelle.Elements<SharedStringItem>().ElementAt(cellValue).InnerText] =
-                    idSpalte;
-                idSpalte += 1;
+                    GetSpaltenIndex(((Cell)openXmlElement).CellReference);
             }
             return spaltentitel;
         }
@@ -251,6 +252,19 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
 
             result -= 1;
             return result;
+        }
+
+        /// <summary>
+        ///     Ermittelt aus dem Zellbezug (z. B. `AB4`) den Index der Spalte, beginnend mit 0 für Spalte A.
+        ///     </summary>
+        private static int GetSpaltenIndex(string zellbezug)
+        {
+            int spalte = 0;
+            foreach (char zeichen in zellbezug.TakeWhile(char.IsLetter))
+            {
+                spalte = spalte * 26 + zeichen - 'A' + 1;
+            }
+            return spalte - 1;
         }
     }
 }
