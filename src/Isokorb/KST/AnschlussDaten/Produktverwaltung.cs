@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Ixlavio.Common.Lokalisierung;
 using Ixlavio.Common.OpenXmlTools;
@@ -14,12 +13,12 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
     {
         public static List<IsokorbDaten> ProduktdatenEinlesen(LandesCode landesCode)
         {
-            var xtools = new XmlTools(Assembly.GetExecutingAssembly().GetManifestResourceNames()[0], typeof(AnschlussDaten));
-            xtools.SetBlattData("Produktdaten");
-            var kzi = GetKopfzeilenIndex(xtools);
-            GetSpaltenTitel(kzi, xtools);
+            var xmlTools = new XmlTools(Assembly.GetExecutingAssembly().GetManifestResourceNames()[0], typeof(AnschlussDaten));
+            xmlTools.SetBlattData("Produktdaten");
+            var kopfzeilenIndex = GetKopfzeilenIndex(xmlTools);
+            GetSpaltenTitel(kopfzeilenIndex, xmlTools);
 
-            return ErstelleProdukte(xtools, kzi, landesCode);
+            return ErstelleProdukte(xmlTools, kopfzeilenIndex, landesCode);
         }
 
         /// <summary>
@@ -33,13 +32,12 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
             {
                 if (row.RowIndex - 1 > kopfzeilenIndex)
                 {
-                    IsokorbDaten ikDaten;
-                    ikDaten = new IsokorbDaten();
+                    IsokorbDaten ikDaten = new IsokorbDaten();
                     // einrichten des Traversierens anhand der Anzahl Spaltentitel
-                    foreach (KeyValuePair<string, int> dictOfIntId in xmlTools.HeaderIds)
+                    foreach (KeyValuePair<string, int> spalte in xmlTools.HeaderIds)
                     {
                         // Leere Zellen fehlen in der Zeile, daher wird die Zelle über die Spalte ihres Zellbezugs gesucht
-                        Cell zelle = row.Elements<Cell>().FirstOrDefault(c => GetSpaltenIndex(c.CellReference) == dictOfIntId.Value);
+                        Cell zelle = row.Elements<Cell>().FirstOrDefault(c => GetSpaltenIndex(c.CellReference) == spalte.Value);
                         // Hier wird ermittelt ob der Tabelleneintrag aus einer geteilten Zeichenkette stammt (numerierte Elemente in
                         // `sharedString.xml Tabelle) oder ein String ist. Diese Unterscheidung war notwendig um den Tabelleneintrag abrufen zu können.
                         if (zelle?.DataType != null && zelle.DataType == CellValues.SharedString)
@@ -51,12 +49,12 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
                                 .StringTabelle
                                 .Elements<SharedStringItem>()
                                 .ElementAt(cellValue).InnerText;
-                            ikDaten = FügeEigenschaftAusExcelHinzu(dictOfIntId.Key, tabelleneintrag, landesCode, ikDaten);
+                            ikDaten = FügeEigenschaftAusExcelHinzu(spalte.Key, tabelleneintrag, landesCode, ikDaten);
                         }
                         else if (zelle?.CellValue != null)
                         {
-                            string tabelleneintrag = zelle.GetFirstChild<CellValue>()?.InnerText;
-                            ikDaten = FügeEigenschaftAusExcelHinzu(dictOfIntId.Key, tabelleneintrag, landesCode, ikDaten);
+                            string tabelleneintrag = zelle.CellValue.InnerText;
+                            ikDaten = FügeEigenschaftAusExcelHinzu(spalte.Key, tabelleneintrag, landesCode, ikDaten);
                         }
                     }
                     // Fügt den Inhalt aller IsokorbDatenzeilen in die Ergebnisliste
@@ -208,9 +206,9 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
         private static List<string> GetSpaltenTitel(int kopfzeilenIndex, XmlTools xmlTools)
         {
             List<string> spaltentitel = new List<string>();
-            foreach (OpenXmlElement openXmlElement in xmlTools.BlattData.Elements<Row>().ElementAt(kopfzeilenIndex))
+            foreach (Cell zelle in xmlTools.BlattData.Elements<Row>().ElementAt(kopfzeilenIndex))
             {
-                int.TryParse(((Cell)openXmlElement).CellValue.InnerText, out int cellValue);
+                int.TryParse(zelle.CellValue.InnerText, out int cellValue);
 
                 spaltentitel.Add(xmlTools.StringTabelle
                     .Elements<SharedStringItem>()
@@ -219,7 +217,7 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
                 // Spalte aus dem Zellbezug, da leere Zellen in der Zeile fehlen
                 xmlTools.HeaderIds[
                     xmlTools.StringTabelle.Elements<SharedStringItem>().ElementAt(cellValue).InnerText] =
-                    GetSpaltenIndex(((Cell)openXmlElement).CellReference);
+                    GetSpaltenIndex(zelle.CellReference);
             }
             return spaltentitel;
         }
