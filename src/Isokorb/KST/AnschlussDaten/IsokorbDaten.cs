@@ -115,7 +115,7 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
 
       public bool Equals(IsokorbDaten ikdat)
       {
-         bool result =
+         return
             Bestellbezeichnung == ikdat.Bestellbezeichnung &&
             BestellbezeichnungAlt == ikdat.BestellbezeichnungAlt &&
             Kurzbezeichnung == ikdat.Kurzbezeichnung &&
@@ -141,7 +141,6 @@ namespace Ixlavio.Calculation.Isokorb.KST.AnschlussDaten
             Math.Abs(IKElemLaenge - ikdat.IKElemLaenge) < 0.0000000001 &&
             Math.Abs(AbstandGewinde - ikdat.AbstandGewinde) < 0.0000000001 &&
             Math.Abs(IKHoehe - ikdat.IKHoehe) < 0.0000000001;
-      return result;
       }
 
 
